@@ -6,6 +6,7 @@ using Microsoft.Win32.SafeHandles;
 using PriroVel.HddSwitch.Core.Model;
 using PriroVel.HddSwitch.Core.Transport;
 using DeviceInterop;
+using Native = DeviceInterop.NativeMethods;
 using Localization;
 
 namespace PriroVel.HddSwitch.Core;

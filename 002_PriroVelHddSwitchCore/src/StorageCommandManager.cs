@@ -90,8 +90,8 @@ public sealed class StorageCommandManager
     private static IAtaChannel? ChannelFor(PathCandidate c) => c switch
     {
         PathCandidate.AtaPassThrough => new AtaPassThroughChannel(),
-        PathCandidate.Sat16 => new SatChannel(extended: true),
-        PathCandidate.Sat12 => new SatChannel(extended: false),
+        PathCandidate.Sat16 => new SatChannel(sixteenByte: true),
+        PathCandidate.Sat12 => new SatChannel(sixteenByte: false),
         _ => null,
     };
 
@@ -289,7 +289,7 @@ public sealed class StorageCommandManager
     private static (CommandPath Path, PowerStateReading Power)? TrySatFallback(SafeFileHandle handle, List<CommandStep> steps)
     {
         // Always the 16-byte SAT variant; SAT-12 is not tried here.
-        var ch = new SatChannel(extended: true);
+        var ch = new SatChannel(sixteenByte: true);
         var r = Execute(handle, ch, AtaCommand.CheckPowerMode);
         var stage = ResultClassifier.Classify(r);
         steps.Add(Step(AtaCommand.CheckPowerMode.Name + StringTable.GetString212(), ch.Name, stage, r, null));
@@ -360,7 +360,7 @@ public sealed class StorageCommandManager
         // A device that reports no serial skips the serial comparison and is matched on
         // DeviceNumber alone.
         if (actual != d.DeviceNumber ||
-            (d.Serial is not null && DriveManager.ReadDeviceDescriptor(handle)?.GetSerialNumber() != d.Serial))
+            (d.Serial is not null && DriveManager.ReadDeviceDescriptor(handle)?.Serial != d.Serial))
         {
             handle.Dispose();
             // Reported as 1167, which HardStop treats as system-wide, so a mismatched handle ends

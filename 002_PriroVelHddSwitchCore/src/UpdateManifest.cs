@@ -39,7 +39,7 @@ public sealed record UpdateManifest(
         -----END PUBLIC KEY-----
         """;
 
-    public Version ParsedVersion => Version.Parse(Version);
+    public Version ParsedVersion => System.Version.Parse(Version);
 
     /// <summary>The signed message: fixed field order, newline separator — no JSON canonicalisation involved.</summary>
     private byte[] SignedPayload() =>

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using PriroVel.HddSwitch.Core;
+using PriroVel.HddSwitch.Core.Ata;
 using PriroVel.HddSwitch.Core.Model;
 
 namespace PriroVel.HddSwitch.App.ViewModels;
@@ -48,8 +49,8 @@ public sealed class DriveItem(StorageDevice device) : ObservableObject
         SpinSupport.Available => "Available",
         SpinSupport.Depends => "Depends",
         SpinSupport.NotApplicable => "N/A",
-        SpinSupport.NotSupported => "Not supported",
-        SpinSupport.VmBlocked => "System disk",
+        SpinSupport.NotSupportedByPath => "Not supported",
+        SpinSupport.Blocked => "System disk",
         _ => "?",
     };
 
@@ -57,7 +58,7 @@ public sealed class DriveItem(StorageDevice device) : ObservableObject
     {
         SpinSupport.Available => "Success",
         SpinSupport.Depends => "Warning",
-        SpinSupport.NotSupported => "Danger",
+        SpinSupport.NotSupportedByPath => "Danger",
         _ => "Neutral",
     };
 
@@ -87,9 +88,9 @@ public sealed class DriveItem(StorageDevice device) : ObservableObject
     /// </summary>
     public bool SpinAllowed => Device.Spin is SpinSupport.Available or SpinSupport.Depends;
     /// <summary>
-    /// Spin up stays allowed for VmBlocked, since only spin down is blocked there.
+    /// Spin up stays allowed for Blocked, since only spin down is blocked there.
     /// </summary>
-    public bool SpinUpAllowed => Device.Spin is SpinSupport.Available or SpinSupport.Depends or SpinSupport.VmBlocked;
+    public bool SpinUpAllowed => Device.Spin is SpinSupport.Available or SpinSupport.Depends or SpinSupport.Blocked;
 
     /// <summary>True when Spin Down/Spin Up do not apply to this volume (e.g. on a VM).</summary>
     public bool IsNotApplicable => Device.Spin == SpinSupport.NotApplicable;
@@ -101,10 +102,10 @@ public sealed class DriveItem(StorageDevice device) : ObservableObject
     public string SpinBlockTitle => Device.Spin switch
     {
         // An NVMe drive has nothing to spin; anything else marked not applicable is reported as unsupported.
-        SpinSupport.NotApplicable when Device.BusType == StorageBusType.BusTypeNvme => "Spin Control Not Applicable",
+        SpinSupport.NotApplicable when Device.BusType == StorageBusType.Nvme => "Spin Control Not Applicable",
         SpinSupport.NotApplicable => "Not Supported",
-        SpinSupport.NotSupported => "Not Supported by Controller / Bridge",
-        SpinSupport.VmBlocked => "Spin Down Blocked",
+        SpinSupport.NotSupportedByPath => "Not Supported by Controller / Bridge",
+        SpinSupport.Blocked => "Spin Down Blocked",
         _ => "",
     };
 

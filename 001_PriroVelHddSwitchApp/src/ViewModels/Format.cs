@@ -32,7 +32,7 @@ internal static class Format
         PowerState.Spinning => "Spinning",
         PowerState.Standby => "Standby / Spun Down",
         PowerState.SpinningUp => "Spinning Up",
-        PowerState.Unsupported => "Not Supported",
+        PowerState.NotSupported => "Not Supported",
         PowerState.Error => "Error",
         _ => "Unknown"
     };
@@ -44,7 +44,7 @@ internal static class Format
         PowerState.Spinning or PowerState.SpinningUp when r.Verified => "Success",
         PowerState.Standby when r.Verified => "Standby",
         PowerState.Error => "Danger",
-        PowerState.Unsupported => "Neutral",
+        PowerState.NotSupported => "Neutral",
         _ => "Warning"
     };
 
@@ -61,8 +61,8 @@ internal static class Format
     public static string StageText(CommandStage s) => s switch
     {
         CommandStage.Accepted => "Accepted",
-        CommandStage.Rejected => "Rejected by drive",
-        CommandStage.Unsupported => "Not supported by path",
+        CommandStage.RejectedByDevice => "Rejected by drive",
+        CommandStage.NotSupportedByPath => "Not supported by path",
         CommandStage.Failed => "Failed",
         _ => "Not sent"
     };

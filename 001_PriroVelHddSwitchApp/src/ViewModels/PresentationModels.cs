@@ -26,8 +26,8 @@ public sealed record LogItem(string Time, string Text, string Tone, string Techn
         {
             LogLevel.Success => "Success",
             LogLevel.Warning => "Warning",
-            LogLevel.Danger => "Danger",
-            LogLevel.Neutral => "Neutral",
+            LogLevel.Error => "Danger",
+            LogLevel.Technical => "Neutral",
             _ => "Accent",
         });
         // Technical is passed through unchanged for the detail view.
