@@ -93,6 +93,7 @@ public static class UpdateService
             done += read;
             if (m.Size > 0) progress?.Report(Math.Min(1.0, (double)done / m.Size));
         }
+        await dst.DisposeAsync(); // closed before hashing: the open stream shares the file with no reader
         if (!string.Equals(UpdateManifest.FileSha256(path), m.Sha256, StringComparison.OrdinalIgnoreCase))
         {
             try { Directory.Delete(dir, true); } catch (IOException) { } catch (UnauthorizedAccessException) { } // best effort: stale installer must not linger
