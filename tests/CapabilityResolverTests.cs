@@ -50,7 +50,7 @@ public class CapabilityResolverTests
     }
 
     private static ProbeResult Probe(PathCandidate? path, IdentifyInfo? identify = null) =>
-        new(path is { } p ? new CommandPath(p, "path", null!) : null, true, identify, null, [], null, DateTimeOffset.Now);
+        new(path is { } p ? new CommandPath(p, "path", null!) : null!, true, identify, null, [], null, DateTimeOffset.Now);
 
     [Fact]
     public void ApplyProbe_downgrades_a_disk_no_path_reaches()

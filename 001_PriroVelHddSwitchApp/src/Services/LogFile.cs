@@ -7,7 +7,7 @@ namespace PriroVel.HddSwitch.App.Services;
 /// <summary>The HDD Switch log: %LOCALAPPDATA%\PriroVel Labs\HDD Switch\Logs\HDD Switch.log, one line per entry.</summary>
 public static class LogFile
 {
-    public static string FilePath => Path.Combine(
+    private static string FilePath => Path.Combine(
         Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "PriroVel Labs", "HDD Switch", "Logs", "HDD Switch.log");
 
     public static void Append(LogEntry e)
