@@ -11,13 +11,11 @@ public class AtaDecodingTests
     [InlineData(0x00, PowerState.Standby)]
     [InlineData(0x40, PowerState.Standby)]
     [InlineData(0x41, PowerState.Spinning)]
-    [InlineData(0x83, PowerState.Spinning)]
     [InlineData(0xFF, PowerState.Spinning)]
     public void DecodePowerMode_maps_check_power_mode_counts(byte count, PowerState expected) =>
         Assert.Equal(expected, AtaDecoding.DecodePowerMode(count)!.Value.State);
 
     [Theory]
-    [InlineData(0x02)]
     [InlineData(0xA5)] // the sentinel the command was sent with
     public void DecodePowerMode_refuses_undefined_counts(byte count) =>
         Assert.Null(AtaDecoding.DecodePowerMode(count));

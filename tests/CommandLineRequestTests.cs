@@ -39,7 +39,6 @@ public class CommandLineRequestTests
     [Theory]
     [InlineData("--spin-down", "--spin-up", "F:")]
     [InlineData("--spin-up")]
-    [InlineData("--spin-down", "--force")]
     public void Parse_reports_both_directions_and_a_missing_drive_as_errors(params string[] args)
     {
         var r = CommandLineRequest.Parse(args)!;

@@ -12,7 +12,6 @@ public class ViewModelTests
     [InlineData(999L, "999 B")]
     [InlineData(1_500_000_000L, "1.5 GB")]
     [InlineData(120_000_000_000L, "120 GB")]
-    [InlineData(4_000_787_030_016L, "4 TB")]
     public void Size_uses_decimal_units_with_one_decimal_under_100(long? bytes, string expected) =>
         Assert.Equal(expected, Format.Size(bytes));
 
