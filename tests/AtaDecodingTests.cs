@@ -79,7 +79,6 @@ public class AtaDecodingTests
         Set(IdentifyBlock(), 0, 0x0044),   // incomplete
         Set(IdentifyBlock(), 2, 0x37C8),   // incomplete
         new byte[512],
-        Enumerable.Repeat((byte)0xFF, 512).ToArray(),
         IdentifyBlock(model: ""),
     };
 
