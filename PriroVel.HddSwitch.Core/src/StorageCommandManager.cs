@@ -166,7 +166,7 @@ public sealed class StorageCommandManager
 
                 // Judge trust on the registers, not on ScsiStatus==0: a bridge that answers over
                 // SCSI can still return a perfectly good ATA register block.
-                var registerFault = r.Registers is { } reg && reg.Trustworthy;
+                var registersTrustworthy = r.Registers is { } reg && reg.Trustworthy;
 
                 // Only a bridge can accept a command without carrying it to the drive, so an
                 // untrustworthy register block is acceptable on the native path but not on a bridge.
@@ -176,8 +176,8 @@ public sealed class StorageCommandManager
                 // trustworthy registers, since a drive that raises an ATA error through the path
                 // has still received the command.
                 bool ataWorked =
-                    (stage == CommandStage.Accepted && (registerFault || !isBridge)) ||
-                    (stage == CommandStage.RejectedByDevice && registerFault);
+                    (stage == CommandStage.Accepted && (registersTrustworthy || !isBridge)) ||
+                    (stage == CommandStage.RejectedByDevice && registersTrustworthy);
 
                 // A verified "standby" answer already proves the path; IDENTIFY is then skipped.
                 var statePower = DecodeAtaPowerState(r, stage, ch.Name);

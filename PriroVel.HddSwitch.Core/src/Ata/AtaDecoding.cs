@@ -124,14 +124,14 @@ public static class AtaDecoding
         return new IdentifyInfo(model, AtaText(data, 10, 10), AtaText(data, 23, 4), rate, powerManagement, powerUpInStandby, capacity);
     }
 
-    private static long LogicalSectorBytes(ushort a, ushort b, ushort c)
+    private static long LogicalSectorBytes(ushort word106, ushort word117, ushort word118)
     {
         // Word 106 is used only when bits 15:14 read 01 and bit 12 says the logical sector is
         // larger than 256 words; the size in words is words 117-118. Example: 2048 words gives
         // 4096 bytes.
-        if ((a & 0xC000) == 0x4000 && (a & 0x1000) != 0)
+        if ((word106 & 0xC000) == 0x4000 && (word106 & 0x1000) != 0)
         {
-            long words = (long)b | ((long)c << 16);
+            long words = word117 | ((long)word118 << 16);
 
             if (words >= 256)
             {
