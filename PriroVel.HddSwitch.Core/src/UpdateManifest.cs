@@ -96,7 +96,7 @@ public sealed record UpdateManifest(
             return m;
         }
         catch (Exception e) when (e is JsonException or FormatException or InvalidOperationException or ArgumentException
-                                       or NullReferenceException or System.Security.Cryptography.CryptographicException
+                                       or NullReferenceException or CryptographicException
                                        or OverflowException or PlatformNotSupportedException)
         {
             // Only the listed exception types are caught; anything else still propagates to the

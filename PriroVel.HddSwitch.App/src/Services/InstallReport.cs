@@ -38,7 +38,7 @@ internal static class InstallReport
             using var http = new HttpClient { Timeout = TimeSpan.FromSeconds(20) };
             http.DefaultRequestHeaders.UserAgent.ParseAdd("MelsaLin/" + version);
             using var res = await http.PostAsync(url ?? DefaultUrl,
-                new StringContent(body, System.Text.Encoding.UTF8, "application/json"));
+                new StringContent(body, Encoding.UTF8, "application/json"));
             var code = (int)res.StatusCode;
             if (res.IsSuccessStatusCode || (code >= 400 && code < 500 && code != 429))
             {

@@ -22,14 +22,14 @@ public sealed record LogItem(string Time, string Text, string Tone, string Techn
         var text = e.Drive + " — " + e.Operation + (e.Result.Length > 0 ? " — " + e.Result : "");
         // Any level not listed here, including undefined enum values, falls back to the "Accent"
         // tone instead of throwing.
-        var tone = (e.Level switch
+        var tone = e.Level switch
         {
             LogLevel.Success => "Success",
             LogLevel.Warning => "Warning",
             LogLevel.Error => "Danger",
             LogLevel.Technical => "Neutral",
             _ => "Accent",
-        });
+        };
         // Technical is passed through unchanged for the detail view.
         return new LogItem(time, text, tone, e.Technical);
     }

@@ -36,18 +36,16 @@ public static class AtaDecoding
             w[i] = System.Buffers.Binary.BinaryPrimitives.ReadUInt16LittleEndian(data.Slice(i * 2, 2));
         }
 
-        ushort W(int n) => w[n];
-
         // Word 0 bit 15 set marks the block as not describing an ATA device, so nothing after it
         // can be trusted.
-        if ((W(0) & 0x8000) != 0)
+        if ((w[0] & 0x8000) != 0)
         {
             return null;
         }
 
         // Rejects blocks that flag incomplete data, either by the bit-2 flag in word 0 or by the
         // specific word-2 code tested here.
-        if ((W(0) & 0x0004) != 0 || W(2) == 0x37C8)
+        if ((w[0] & 0x0004) != 0 || w[2] == 0x37C8)
         {
             return null;
         }
@@ -74,13 +72,13 @@ public static class AtaDecoding
             return null;
         }
 
-        ushort rate = W(217);
+        ushort rate = w[217];
 
-        ushort supported = W(82);
+        ushort supported = w[82];
 
-        ushort fields = W(83);
+        ushort fields = w[83];
 
-        ushort enabled = W(86);
+        ushort enabled = w[86];
 
         bool supportedValid = (supported & 0xC000) == 0x4000;
 
@@ -104,16 +102,16 @@ public static class AtaDecoding
         // otherwise the 28-bit count in words 60-61 at 512 bytes per sector is used.
         if (fieldsValid && (fields & 0x0400) != 0)
         {
-            ulong lba48 = (ulong)W(100) | ((ulong)W(101) << 16) | ((ulong)W(102) << 32) | ((ulong)W(103) << 48);
+            ulong lba48 = w[100] | ((ulong)w[101] << 16) | ((ulong)w[102] << 32) | ((ulong)w[103] << 48);
 
             if (lba48 > 0)
             {
-                capacity = (long)lba48 * LogicalSectorBytes(W(106), W(117), W(118));
+                capacity = (long)lba48 * LogicalSectorBytes(w[106], w[117], w[118]);
             }
         }
         else
         {
-            uint lba28 = (uint)W(60) | ((uint)W(61) << 16);
+            uint lba28 = w[60] | ((uint)w[61] << 16);
 
             if (lba28 > 0)
             {
