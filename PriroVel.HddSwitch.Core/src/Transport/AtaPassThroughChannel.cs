@@ -38,7 +38,7 @@ public sealed class AtaPassThroughChannel : IAtaChannel
         var regs = PassThroughBuilder.ReadRegisters(req, buf);
         // Returned data starts at offset 48, right after the pass-through header in the buffer
         // built above.
-        byte[]? data = command.DataInLength > 0 ? buf[48..] : null;
+        byte[]? data = command.DataInLength > 0 ? buf[PassThroughBuilder.AtaHeaderLength..] : null;
         return new AtaResult(true, 0, regs, data, null, t.Elapsed);
     }
 }

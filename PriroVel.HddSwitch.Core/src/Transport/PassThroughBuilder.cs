@@ -11,11 +11,11 @@ namespace PriroVel.HddSwitch.Core.Transport;
 public static class PassThroughBuilder
 {
     /// <summary>sizeof(ATA_PASS_THROUGH_EX) on x64; the data buffer starts here.</summary>
-    private const int AtaHeaderLength = 48;
+    internal const int AtaHeaderLength = 48;
     /// <summary>sizeof(SCSI_PASS_THROUGH) on x64; the sense buffer starts here.</summary>
-    private const int ScsiHeaderLength = 56;
-    private const int SenseLength = 32;
-    private const int ScsiDataOffset = ScsiHeaderLength + SenseLength;
+    internal const int ScsiHeaderLength = 56;
+    internal const int SenseLength = 32;
+    internal const int ScsiDataOffset = ScsiHeaderLength + SenseLength;
 
     private const int TaskFileOffset = 40; // CurrentTaskFile
     private const ushort AtaFlagsDrdyRequired = 0x01;

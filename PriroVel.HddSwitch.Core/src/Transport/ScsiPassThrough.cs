@@ -27,12 +27,12 @@ public static class ScsiPassThrough
         byte status = req[2];
         // Sense length is capped at 32 so the span starting at 56 stays within the reserved sense
         // area.
-        int len = Math.Min((int)req[7], 32);
+        int len = Math.Min((int)req[7], PassThroughBuilder.SenseLength);
         // Sense data is parsed only for status 2 (CHECK CONDITION); with any other status it is
         // treated as absent.
-        var sense = status == 2 && len > 0 ? SenseData.Parse(req.AsSpan(56, len)) : null;
+        var sense = status == 2 && len > 0 ? SenseData.Parse(req.AsSpan(PassThroughBuilder.ScsiHeaderLength, len)) : null;
         byte[]? data = cdb.DataInLength > 0
-            ? req[88..]
+            ? req[PassThroughBuilder.ScsiDataOffset..]
             : null;
         return new ScsiResult(true, 0, status, sense, data, t.Elapsed);
     }
