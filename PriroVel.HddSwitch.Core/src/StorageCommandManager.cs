@@ -407,7 +407,7 @@ public sealed class StorageCommandManager
                     new PowerStateReading(PowerState.NotSupported, false, StringTable.GetString53(), d.SpinReason, DateTimeOffset.Now),
                     Array.Empty<CommandStep>(), null, StringTable.GetString215());
 
-            // PROBE ONLY: reuse the cached, execution-proven path instead of deciding a new one.
+            // Reuse the cached, execution-proven path instead of deciding a new one.
             var probe = Probe(d, force: false);
             // No proven path: the probe's own steps and error are reported, and no handle is
             // opened.
@@ -589,7 +589,7 @@ public sealed class StorageCommandManager
         // probed or opened.
         if (Refuse(op, d) is { } refusal) return Refused(op, refusal);
 
-        // PROBE ONLY: reuse the cached, execution-proven path; see CheckState.
+        // Reuse the cached, execution-proven path; see CheckState.
         var probe = Probe(d, force: false);
         if (probe.Path is null)
             return new SpinOperationResult(
