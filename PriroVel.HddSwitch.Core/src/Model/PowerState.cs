@@ -1,21 +1,14 @@
-using System;
-using System.Net.Http;
-
 namespace PriroVel.HddSwitch.Core.Model;
 
 /// <summary>
-/// Reading of a disk power state.
+/// Reported power state of a drive; Unknown is the default value.
 /// </summary>
-public sealed record PowerStateReading(PowerState State, bool Verified, string Source, string Detail, DateTimeOffset At)
+public enum PowerState
 {
-	/// <summary>
-	/// Marked unverified and stamped with local time at creation, so a fallback reading is never
-	/// mistaken for a confirmed disk state.
-	/// </summary>
-	public static PowerStateReading Unknown(string source, string detail) => new(PowerState.Unknown, false, source, detail, DateTimeOffset.Now);
+    Unknown,
+    Spinning,
+    Standby,
+    SpinningUp,
+    NotSupported,
+    Error
 }
-
-/// <summary>
-/// User-friendly message with technical details kept separately for diagnostics.
-/// </summary>
-public sealed record FriendlyError(string Title, string Explanation, string Technical);
