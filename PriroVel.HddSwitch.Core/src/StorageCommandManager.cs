@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using System.Runtime.InteropServices;
 using Microsoft.Win32.SafeHandles;
 using PriroVel.HddSwitch.Core.Ata;
 using PriroVel.HddSwitch.Core.Model;

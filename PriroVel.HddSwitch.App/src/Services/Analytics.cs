@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using System.Text.Json;
 using PriroVel.HddSwitch.Core.Model;
 
 namespace PriroVel.HddSwitch.App.Services;

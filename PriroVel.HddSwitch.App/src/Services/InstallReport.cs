@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.IO;
 using System.Net.Http;
-using System.Text.Json;
 using System.Threading.Tasks;
 using PriroVel.HddSwitch.Core;
 

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using PriroVel.HddSwitch.Core;
 using PriroVel.HddSwitch.Core.Ata;
 using PriroVel.HddSwitch.Core.Model;

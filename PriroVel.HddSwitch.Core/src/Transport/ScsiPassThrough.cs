@@ -1,4 +1,3 @@
-using System.Buffers.Binary;
 using System.Runtime.InteropServices;
 using PriroVel.HddSwitch.Core.Scsi;
 using DeviceInterop;
